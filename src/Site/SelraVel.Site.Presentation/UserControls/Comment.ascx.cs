@@ -1,0 +1,22 @@
+using System;
+using System.Web;
+using System.Web.Security;
+using System.Web.UI;
+using System.Web.UI.HtmlControls;
+using System.Web.UI.WebControls;
+using System.Web.UI.WebControls.WebParts;
+
+namespace SelraVel.Site.Presentation.UserControls
+{
+    public partial class Comment : System.Web.UI.UserControl
+    {
+        protected Label lblPostedDate;
+        protected global::Telerik.Web.UI.RadTextBox txtContent;
+        protected Button btnSubmit;
+
+        protected void Page_Load(object sender, EventArgs e)
+        {
+
+        }
+    }
+}

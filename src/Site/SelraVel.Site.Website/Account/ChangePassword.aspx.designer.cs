@@ -1,0 +1,7 @@
+namespace SelraVel.Site.Presentation.Account
+{
+    public partial class ChangePassword
+    {
+        protected global::System.Web.UI.WebControls.ChangePassword ChangeUserPassword;
+    }
+}
