@@ -8,7 +8,6 @@ using System.Web.UI.HtmlControls;
 using SelraVel.Site.Business;
 using SelraVel.Site.Infra;
 using Telerik.Web.UI;
-using SelraVel.Site.Infra.LogManagement;
 using SelraVel.Site.Common.Constant;
 
 namespace SelraVel.Site.Presentation
