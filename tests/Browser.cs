@@ -86,7 +86,7 @@ namespace SelraVel.Tests
             if (!link.Success)
                 link = Regex.Match(scope, "<a[^>]*" + postBack + "[^>]*>\\s*" + Regex.Escape(button) + "\\s*<");
             if (!link.Success)
-                link = Regex.Match(scope, "__doPostBack\\(\\\\&#39;([^&]*\\$" + button + ")\\\\&#39;,\\\\&#39;()");
+                link = Regex.Match(scope, "__doPostBack\\(\\\\&#39;([^&]*[$_]" + Regex.Escape(button) + ")\\\\&#39;,\\\\&#39;()");
             if (submit.Success)
                 fields[submit.Groups[1].Value] = WebUtility.HtmlDecode(submit.Groups[2].Value);
             else
@@ -109,11 +109,15 @@ namespace SelraVel.Tests
             return Click(login, "LoginButton", new Dictionary<string, string> { ["UserName"] = userName, ["Password"] = password });
         }
 
-        public static Browser Register(string userName, string password = "secret123")
+        /// <summary>The user's name once registered: the given name with this run's stamp, so that runs can share a database.</summary>
+        public string UserName;
+
+        public static Browser Register(string name, string password = "secret123")
         {
-            var browser = new Browser();
+            string userName = name + DateTime.Now.Ticks % 1000000;
+            var browser = new Browser { UserName = userName };
             Page page = browser.Get("Account/Register.aspx");
-            page = browser.Click(page, "StepNextButton", new Dictionary<string, string>
+            page = browser.Click(page, "StepNextButtonButton", new Dictionary<string, string>
             {
                 ["UserName"] = userName, ["Email"] = userName + "@example.com", ["Password"] = password, ["ConfirmPassword"] = password
             });

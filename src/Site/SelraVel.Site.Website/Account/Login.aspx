@@ -1,0 +1,6 @@
+<%@ Page Title="Log In" Language="C#" MasterPageFile="~/SiteMaster.Master" AutoEventWireup="true" CodeBehind="Login.aspx.cs" Inherits="SelraVel.Site.Presentation.Account.Login" %>
+<asp:Content ID="BodyContent" runat="server" ContentPlaceHolderID="MainContent">
+    <h2>Log In</h2>
+    <p>Please enter your username and password. <asp:HyperLink ID="RegisterHyperLink" runat="server" EnableViewState="false">Register</asp:HyperLink> if you don't have an account.</p>
+    <asp:Login ID="LoginUser" runat="server" EnableViewState="false" />
+</asp:Content>
