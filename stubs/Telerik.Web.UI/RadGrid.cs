@@ -45,7 +45,6 @@ namespace Telerik.Web.UI
     public class RadGrid : CompositeDataBoundControl
     {
         private readonly GridTableView _masterTableView = new GridTableView();
-        private bool _bound;
 
         public event GridNeedDataSourceEventHandler NeedDataSource;
         public event GridItemEventHandler ItemDataBound;
@@ -81,12 +80,13 @@ namespace Telerik.Web.UI
             if (DataSourceID.Length == 0 && NeedDataSource != null)
                 NeedDataSource(this, new GridNeedDataSourceEventArgs());
             DataBind();
-            _bound = true;
+            ViewState["Bound"] = true;
         }
 
+        /// <summary>A grid that has not had its data yet (first load, or hidden until now) asks for it.</summary>
         protected override void OnPreRender(EventArgs e)
         {
-            if (!Page.IsPostBack && !_bound && DataSourceID.Length == 0)
+            if (ViewState["Bound"] == null && DataSourceID.Length == 0)
                 Rebind();
             base.OnPreRender(e);
         }

@@ -120,7 +120,7 @@ namespace SelraVel.Site.Presentation.Pages.User
 
         protected void Button1_Click(object sender, EventArgs e)
         {
-            Response.Redirect("UserManageAdv.aspx");
+            Response.Redirect("UserManageAds.aspx");
         }
         
     }

@@ -140,7 +140,7 @@ namespace SelraVel.Site.Presentation.Pages.User
 
         protected void btnCancel_Click(object sender, EventArgs e)
         {
-            Response.Redirect("UserManageAdv.aspx");
+            Response.Redirect("UserManageAds.aspx");
         }
 
         protected void RadUpload1_FileExists(object sender, Telerik.Web.UI.Upload.UploadedFileEventArgs e)

@@ -164,7 +164,7 @@ namespace SelraVel.Site.Presentation.Pages.User {
             LoadRoomType(prop_type_id);
         }
         protected void btnCancel_Click(object sender, EventArgs e) {
-            Response.Redirect("UserManageAdv.aspx");
+            Response.Redirect("UserManageAds.aspx");
         }
     }
 }
