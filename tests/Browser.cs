@@ -72,13 +72,16 @@ namespace SelraVel.Tests
             return Read(_client.GetAsync(url).Result);
         }
 
-        /// <summary>Posts the form back as a click on a submit button or postback link: the one whose id ends with
+        /// <summary>Posts the form back, a null value unchecking its box, as a click on a submit button or postback link: the one whose id ends with
         /// the given id, else the link with that text (in the table row holding the text in row, if given).</summary>
         public Page Click(Page page, string button, Dictionary<string, string> values = null, string row = null, string fileField = null, string fileName = null)
         {
             Dictionary<string, string> fields = page.Fields();
             foreach (var value in values ?? new Dictionary<string, string>())
-                fields[page.Name(value.Key)] = value.Value;
+                if (value.Value == null)
+                    fields.Remove(page.Name(value.Key));
+                else
+                    fields[page.Name(value.Key)] = value.Value;
             string scope = row == null ? page.Html : Regex.Match(page.Html, "<tr[^>]*>((?!</?tr).)*" + Regex.Escape(row) + "((?!</?tr).)*</tr>", RegexOptions.Singleline).Value;
             Match submit = Regex.Match(scope, "<input[^>]*type=\"submit\"[^>]*name=\"([^\"]*\\$" + button + ")\"[^>]*value=\"([^\"]*)\"");
             string postBack = "href=\"javascript:__doPostBack\\(&#39;([^&]*)&#39;,&#39;([^&]*)&#39;\\)\"";

@@ -168,7 +168,7 @@ namespace Telerik.Web.UI
         protected override void PerformDataBinding(IEnumerable data)
         {
             ArrayList bars = new ArrayList();
-            foreach (object row in data)
+            foreach (object row in data ?? bars)
                 bars.Add(new Pair(DataBinder.Eval(row, DataLabelsColumn, "{0}"), Convert.ToDouble(DataBinder.Eval(row, DataYColumn))));
             ViewState["Bars"] = bars;
         }

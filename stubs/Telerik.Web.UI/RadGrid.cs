@@ -110,7 +110,7 @@ namespace Telerik.Web.UI
             if (IsInserting)
                 AddEditForm(table, new GridEditFormInsertItem(), null, dataBinding);
             int count = 0;
-            foreach (object dataItem in dataSource)
+            foreach (object dataItem in dataSource ?? new object[0])
             {
                 GridDataItem item = new GridDataItem(columns) { ItemIndex = count };
                 table.Rows.Add(item);
@@ -144,17 +144,17 @@ namespace Telerik.Web.UI
             table.Rows.Add(item);
             item.Cells.Add(new TableCell { ColumnSpan = MasterTableView.Columns.Count });
             MasterTableView.EditFormSettings.FormTemplate.InstantiateIn(item.Cells[0]);
+            item.Owner = this;
             if (!dataBinding)
                 return;
-            if (dataItem != null)
-            {
-                item.DataItem = dataItem;
+            item.DataItem = dataItem;
+            if (dataItem == null)
+                OnItemDataBound(item);
+            else
                 item.DataBind();
-            }
-            OnItemDataBound(item);
         }
 
-        protected virtual void OnItemDataBound(GridItem item)
+        internal void OnItemDataBound(GridItem item)
         {
             if (ItemDataBound != null)
                 ItemDataBound(this, new GridItemEventArgs(item));
@@ -281,6 +281,16 @@ namespace Telerik.Web.UI
 
     public class GridEditFormItem : GridEditableItem
     {
+        internal RadGrid Owner;
+
+        /// <summary>ItemDataBound is raised where Eval reads this item's data, before the form's controls bind,
+        /// so that a list the handler fills is there when its selection binds.</summary>
+        protected override void DataBindChildren()
+        {
+            Owner.OnItemDataBound(this);
+            base.DataBindChildren();
+        }
+
         public override bool IsInEditMode
         {
             get { return true; }

@@ -1,0 +1,80 @@
+using System.Collections.Generic;
+using System.Linq;
+using System.Text.RegularExpressions;
+using Xunit;
+
+namespace SelraVel.Tests
+{
+    public class AdminTests
+    {
+        private static Browser Admin()
+        {
+            var admin = new Browser();
+            admin.LogIn("admin", "Admin@123");
+            return admin;
+        }
+
+        [Fact]
+        public void AddAndEditAUser()
+        {
+            Browser admin = Admin();
+            string bob = "bob" + System.DateTime.Now.Ticks % 1000000;
+            Page form = admin.Click(admin.Get("Pages/Admin/AdminManageUser.aspx"), "Add new record");
+            Page list = admin.Click(form, "btnSave", new Dictionary<string, string>
+            {
+                ["txtUserName"] = bob, ["txtEmail"] = bob + "@example.com", ["ddlRoles"] = "User", ["txtPassword"] = "secret123", ["txtPassword2"] = "secret123",
+                ["txtFirstName"] = "Bob", ["txtLastName"] = "Brown", ["ddlGender"] = "Male", ["txtContactNo"] = "555-0123"
+            });
+            Assert.Contains(bob + "@example.com", list.Html);
+            Assert.Equal(bob, new Browser().LogIn(bob, "secret123").Text("HeadLoginName"));
+            form = admin.Click(list, "Edit", row: bob + "@example.com");
+            Assert.Contains("value=\"555-0123\"", form.Html);
+            list = admin.Click(form, "btnSave", new Dictionary<string, string> { ["txtLastName"] = "Green", ["chkIsApproved"] = null });
+            Assert.Matches(bob + "@example.com</td><td>User</td><td>Bob</td><td>Green</td><td>Male</td><td>555-0123</td><td>False", list.Html);
+            Assert.Contains("not successful", new Browser().LogIn(bob, "secret123").Html);
+        }
+
+        [Fact]
+        public void ManageAdsListsEveryAdvertByPurpose()
+        {
+            Browser admin = Admin();
+            Page sale = admin.Get("Pages/Admin/AdminManageAds.aspx");
+            Assert.Equal("a0000000-0000-4000-8000-000000000001", sale.Text("LabelUserID"));
+            Assert.Contains("12 Quay Street", sale.Html);
+            Assert.DoesNotContain("3 Pier Lane", sale.Html);
+            Assert.Contains("3 Pier Lane", admin.Click(sale, "For Rent").Html);
+        }
+
+        private static Page Report(Browser admin, string type, string purpose, string start, string end)
+        {
+            Page page = admin.Get("Pages/Admin/Reporting.aspx");
+            Assert.DoesNotContain("dtStart", page.Html);
+            Assert.DoesNotContain("dtHighestRateStart", page.Html);
+            page = admin.Click(page, "ddlReportType", new Dictionary<string, string> { ["ddlReportType"] = type });
+            var fields = type == "1" ? new[] { "ddlMostViewPurpose", "dtStart", "dtEnd", "btnViewChart1" } : new[] { "ddlHighestRated", "dtHighestRateStart", "dtHighestRatend", "btnViewChart2" };
+            return admin.Click(page, fields[3], new Dictionary<string, string> { [fields[0]] = purpose, [fields[1]] = start, [fields[2]] = end });
+        }
+
+        [Fact]
+        public void MostViewedReportOrdersByViews()
+        {
+            Browser admin = Admin();
+            Page report = Report(admin, "1", "1", "2026-01-01", "2026-12-31");
+            var views = Regex.Matches(report.Html, "class=\"bar\">[^<]* <span[^>]*>&nbsp;</span> (\\d+)</div>").Select(m => int.Parse(m.Groups[1].Value)).ToList();
+            Assert.InRange(views.Count, 3, 5);
+            Assert.Equal(views.OrderByDescending(v => v), views);
+            Assert.DoesNotContain("class=\"bar\"", Report(admin, "1", "1", "2020-01-01", "2020-12-31").Html);
+        }
+
+        [Fact]
+        public void HighestRatedReportOrdersByRating()
+        {
+            Browser admin = Admin();
+            Page report = Report(admin, "2", "1", "2026-01-01", "2026-12-31");
+            var ratings = Regex.Matches(report.Html, "<td>\\d+</td><td>[^<]*</td><td>([\\d.]+)</td>").Select(m => decimal.Parse(m.Groups[1].Value)).ToList();
+            Assert.InRange(ratings.Count, 3, 5);
+            Assert.Equal(ratings.OrderByDescending(r => r), ratings);
+            Assert.Contains("No records to display.", Report(admin, "2", "1", "2020-01-01", "2020-12-31").Html);
+        }
+    }
+}
