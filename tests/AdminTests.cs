@@ -45,36 +45,29 @@ namespace SelraVel.Tests
             Assert.Contains("3 Pier Lane", admin.Click(sale, "For Rent").Html);
         }
 
-        private static Page Report(Browser admin, string type, string purpose, string start, string end)
+        /// <summary>Runs a report for adverts for sale posted in the range: the chart's values (1, most viewed) or the grid's ratings (2, highest rated).</summary>
+        private static List<decimal> Report(Browser admin, string type, string start, string end)
         {
             Page page = admin.Get("Pages/Admin/Reporting.aspx");
             Assert.DoesNotContain("dtStart", page.Html);
             Assert.DoesNotContain("dtHighestRateStart", page.Html);
             page = admin.Click(page, "ddlReportType", new Dictionary<string, string> { ["ddlReportType"] = type });
             var fields = type == "1" ? new[] { "ddlMostViewPurpose", "dtStart", "dtEnd", "btnViewChart1" } : new[] { "ddlHighestRated", "dtHighestRateStart", "dtHighestRatend", "btnViewChart2" };
-            return admin.Click(page, fields[3], new Dictionary<string, string> { [fields[0]] = purpose, [fields[1]] = start, [fields[2]] = end });
+            page = admin.Click(page, fields[3], new Dictionary<string, string> { [fields[0]] = "1", [fields[1]] = start, [fields[2]] = end });
+            string value = type == "1" ? "class=\"bar\">[^<]* <span[^>]*>&nbsp;</span> ([\\d.]+)</div>" : "<td>\\d+</td><td>[^<]*</td><td>([\\d.]+)</td>";
+            return Regex.Matches(page.Html, value).Select(m => decimal.Parse(m.Groups[1].Value)).ToList();
         }
 
-        [Fact]
-        public void MostViewedReportOrdersByViews()
+        [Theory]
+        [InlineData("1")]
+        [InlineData("2")]
+        public void ReportShowsAtMostFiveInOrderWithinTheRange(string type)
         {
             Browser admin = Admin();
-            Page report = Report(admin, "1", "1", "2026-01-01", "2026-12-31");
-            var views = Regex.Matches(report.Html, "class=\"bar\">[^<]* <span[^>]*>&nbsp;</span> (\\d+)</div>").Select(m => int.Parse(m.Groups[1].Value)).ToList();
-            Assert.InRange(views.Count, 3, 5);
-            Assert.Equal(views.OrderByDescending(v => v), views);
-            Assert.DoesNotContain("class=\"bar\"", Report(admin, "1", "1", "2020-01-01", "2020-12-31").Html);
-        }
-
-        [Fact]
-        public void HighestRatedReportOrdersByRating()
-        {
-            Browser admin = Admin();
-            Page report = Report(admin, "2", "1", "2026-01-01", "2026-12-31");
-            var ratings = Regex.Matches(report.Html, "<td>\\d+</td><td>[^<]*</td><td>([\\d.]+)</td>").Select(m => decimal.Parse(m.Groups[1].Value)).ToList();
-            Assert.InRange(ratings.Count, 3, 5);
-            Assert.Equal(ratings.OrderByDescending(r => r), ratings);
-            Assert.Contains("No records to display.", Report(admin, "2", "1", "2020-01-01", "2020-12-31").Html);
+            List<decimal> values = Report(admin, type, "2026-01-01", "2026-12-31");
+            Assert.InRange(values.Count, 3, 5);
+            Assert.Equal(values.OrderByDescending(v => v), values);
+            Assert.Empty(Report(admin, type, "2020-01-01", "2020-12-31"));
         }
     }
 }

@@ -26,14 +26,14 @@ namespace SelraVel.Tests
         [Fact]
         public void RatingIsForMembersAndAveraged()
         {
-            Assert.Contains("disabled=\"disabled\"", new Browser().Get("PublicAdvDetails.aspx?AdvID=5").Html);
+            Assert.Contains("disabled=\"disabled\"", new Browser().Get("PublicAdvDetails.aspx?AdvID=4").Html);
             foreach (string stars in new[] { "4", "2" })
             {
                 Browser member = Browser.Register("rater");
-                Page page = member.Get("PublicAdvDetails.aspx?AdvID=5");
+                Page page = member.Get("PublicAdvDetails.aspx?AdvID=4");
                 member.Click(page, "radRateRating_" + (int.Parse(stars) - 1), new Dictionary<string, string> { ["radRateRating"] = stars });
             }
-            Assert.Contains("value=\"3\" checked=\"checked\"", new Browser().Get("PublicAdvDetails.aspx?AdvID=5").Html);
+            Assert.Contains("value=\"3\" checked=\"checked\"", new Browser().Get("PublicAdvDetails.aspx?AdvID=4").Html);
         }
 
         [Fact]

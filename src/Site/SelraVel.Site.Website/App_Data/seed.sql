@@ -1,4 +1,4 @@
--- Lookup rows, the roles, the administrator (password Admin@123) and a few adverts.
+-- Lookup rows, the roles, the administrator (password Admin@123) and a few adverts with his ratings.
 INSERT INTO PROPERTY_TYPE (PROP_TYPE_ID, DESCRIPTION) VALUES (1, 'Apartment'), (2, 'House'), (3, 'Office');
 INSERT INTO ROOM_TYPE (ROOM_TYPE_ID, PROP_TYPE_ID, DESCRIPTION) VALUES
   (1, 1, 'Studio'), (2, 1, 'Two rooms'), (3, 1, 'Three rooms'), (4, 2, 'Terraced'), (5, 2, 'Detached'), (6, 3, 'Open plan');
@@ -18,3 +18,6 @@ INSERT INTO ADVERTISEMENT (ADV_ID, USER_ID, PROP_TYPE_ID, ESTATE_ID, ROOM_TYPE_I
   (3, 'a0000000-0000-4000-8000-000000000001', 2, 2, 5, 1, '8 Elm Road', 160, 720000, 4, 2, '2026-04-10 10:00:00', 60),
   (4, 'a0000000-0000-4000-8000-000000000001', 2, 2, 4, 2, '21 Oak Avenue', 120, 2500, 3, 2, '2026-05-15 10:00:00', 10),
   (5, 'a0000000-0000-4000-8000-000000000001', 3, 3, 6, 1, '1 Market Square', 300, 950000, 1, 2, '2026-06-20 10:00:00', 5);
+INSERT INTO RATING (ADV_ID, USER_ID, RATING) VALUES (1, 'a0000000-0000-4000-8000-000000000001', 2), (3, 'a0000000-0000-4000-8000-000000000001', 5),
+  (5, 'a0000000-0000-4000-8000-000000000001', 4);
+UPDATE ADVERTISEMENT a SET AVG_RATING = (SELECT AVG(RATING) FROM RATING r WHERE r.ADV_ID = a.ADV_ID) WHERE ADV_ID IN (1, 3, 5);
