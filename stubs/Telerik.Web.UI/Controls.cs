@@ -86,6 +86,7 @@ namespace Telerik.Web.UI
         public RadTabStrip()
         {
             Orientation = Orientation.Horizontal;
+            StaticMenuItemStyle.HorizontalPadding = Unit.Pixel(8);
         }
 
         public string MultiPageID { get; set; }
