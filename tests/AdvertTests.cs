@@ -39,6 +39,7 @@ namespace SelraVel.Tests
         [Fact]
         public void CommentShowsOnItsAdvertOnly()
         {
+            Assert.Matches("<input[^>]*btnSubmit\"[^>]*disabled=\"disabled\"", new Browser().Get("PublicAdvDetails.aspx?AdvID=2").Html);
             Browser member = Browser.Register("writer");
             Page page = member.Get("PublicAdvDetails.aspx?AdvID=2");
             Page after = member.Click(page, "btnSubmit", new Dictionary<string, string> { ["txtContent"] = "Is parking included?" });

@@ -21,7 +21,7 @@ namespace SelraVel.Site.Presentation.UserControls
 
         protected void Page_Load(object sender, EventArgs e)
         {
-
+            btnSubmit.Enabled = !string.IsNullOrEmpty(_accountBLL.GetCurrentUserName());
         }
 
         protected void btnSubmit_Click(object sender, EventArgs e)
