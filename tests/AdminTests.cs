@@ -23,7 +23,7 @@ namespace SelraVel.Tests
             Page list = admin.Click(form, "btnSave", new Dictionary<string, string>
             {
                 ["txtUserName"] = bob, ["txtEmail"] = bob + "@example.com", ["ddlRoles"] = "User", ["txtPassword"] = "secret123", ["txtPassword2"] = "secret123",
-                ["txtFirstName"] = "Bob", ["txtLastName"] = "Brown", ["ddlGender"] = "Male", ["txtContactNo"] = "555-0123"
+                ["txtFirstName"] = "Bob", ["txtLastName"] = "Brown", ["ddlGender"] = "Male", ["txtContactNo"] = "555-0123", ["chkIsApproved"] = "on"
             });
             Assert.Contains(bob + "@example.com", list.Html);
             Assert.Equal(bob, new Browser().LogIn(bob, "secret123").Text("HeadLoginName"));
@@ -32,6 +32,11 @@ namespace SelraVel.Tests
             list = admin.Click(form, "btnSave", new Dictionary<string, string> { ["txtLastName"] = "Green", ["chkIsApproved"] = null });
             Assert.Matches(bob + "@example.com</td><td>User</td><td>Bob</td><td>Green</td><td>Male</td><td>555-0123</td><td>False", list.Html);
             Assert.Contains("not successful", new Browser().LogIn(bob, "secret123").Html);
+            admin.Click(admin.Click(list, "Add new record"), "btnSave", new Dictionary<string, string>
+            {
+                ["txtUserName"] = "carol" + bob, ["txtEmail"] = "carol" + bob + "@example.com", ["ddlRoles"] = "User", ["txtPassword"] = "secret123", ["txtPassword2"] = "secret123"
+            });
+            Assert.Contains("not successful", new Browser().LogIn("carol" + bob, "secret123").Html);
         }
 
         [Fact]

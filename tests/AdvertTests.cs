@@ -21,6 +21,7 @@ namespace SelraVel.Tests
             Assert.Equal("For Sale", first.Text("lblPurpose"));
             int views = int.Parse(first.Text("lblViewCount"));
             Assert.Equal(views + 1, int.Parse(visitor.Get("PublicAdvDetails.aspx?AdvID=3").Text("lblViewCount")));
+            Assert.Equal("", visitor.Get("PublicAdvDetails.aspx?AdvID=999999").Text("lblAddress"));
         }
 
         [Fact]
@@ -56,6 +57,7 @@ namespace SelraVel.Tests
             Assert.Equal("4", page.Text("lblAdvertisementID"));
             Assert.Equal("21 Oak Avenue", page.Text("lblAddress"));
             Assert.Matches("<option selected=\"selected\" value=\"2\">House</option>", page.Html);
+            Assert.Equal("", member.Get("Pages/User/ViewAdvDetail.aspx?AdvID=999999").Text("lblAddress"));
         }
     }
 }

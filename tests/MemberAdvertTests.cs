@@ -78,6 +78,23 @@ namespace SelraVel.Tests
             Page view = member.Get("Pages/User/ViewMyAdvertisement.aspx?AdvID=" + id);
             Assert.Contains("ImageGallery/Ads/" + picture, view.Html);
             Assert.True(Served("ImageGallery/Ads/" + picture));
+            member.Click(member.Get("Pages/User/EditAdvertisement.aspx?AdvID=" + id), "btnEdit", fileField: "RadUpload1", fileName: picture);
+            Assert.Contains("ImageGallery/Ads/" + member.UserName + "1.png", member.Get("Pages/User/ViewMyAdvertisement.aspx?AdvID=" + id).Html);
+            Assert.True(Served("ImageGallery/Ads/" + member.UserName + "1.png"));
+            Assert.Equal("", member.Get("Pages/User/EditAdvertisement.aspx?AdvID=999999").Text("lblAdvertisementID"));
+        }
+
+        [Fact]
+        public void AddressShowsAsTextWhereverTheAdvertIsShown()
+        {
+            Browser member = Browser.Register("lister");
+            Create(member, "2 & 4 Mill Lane");
+            string id = AdvId(member, "2 &amp; 4 Mill Lane");
+            foreach (string page in new[] { "PublicAdvDetails.aspx", "Pages/User/ViewMyAdvertisement.aspx", "Pages/User/ViewAdvDetail.aspx" })
+                Assert.Contains(">2 &amp; 4 Mill Lane<", member.Get(page + "?AdvID=" + id).Html);
+            Page rent = member.Click(member.Get("Default.aspx"), "For Rent");
+            rent = member.Click(rent, "btnSearchForRent", new Dictionary<string, string> { ["radCbxPropertyTypeForRent"] = "2", ["radCbxEstateForRent"] = "2" });
+            Assert.Contains(">2 &amp; 4 Mill Lane<", rent.Html);
         }
 
         [Fact]

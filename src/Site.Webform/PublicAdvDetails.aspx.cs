@@ -64,6 +64,8 @@ namespace SelraVel.Site.Presentation
         protected void LoadAdsDetail(int AdvId)
         {
             ADVERTISEMENT adv = _AdvBLL.RetrieveAdvByid(AdvId);
+            if (adv == null)
+                return;
             PURPOSE purpose = _MtBLL.GetPurposeById(adv.PURPOSE_ID);
             aspnet_Users user = _MtBLL.GetUserAccountByUserId(adv.USER_ID);
             aspnet_Membership membership = _MtBLL.GetMembershipByUserId(adv.USER_ID);
@@ -86,7 +88,7 @@ namespace SelraVel.Site.Presentation
             lblDistrict.Text = estate.DESCRIPTION;
             lblPropertyType.Text = _MtBLL.GetPropertyTypeById(adv.PROP_TYPE_ID).DESCRIPTION;
             lblRoomType.Text = _MtBLL.GetRoomTypeById(adv.ROOM_TYPE_ID).DESCRIPTION;
-            lblAddress.Text = adv.ADDRESS;
+            lblAddress.Text = HttpUtility.HtmlEncode(adv.ADDRESS);
             lblSize.Text = String.Format("{0:###,###}", adv.SIZE);
             lblNoOfBedRoom.Text = adv.NO_OF_BEDROOMS.ToString();
             lblNoOfBathRoom.Text = adv.NO_OF_BATHROOMS.ToString();

@@ -359,7 +359,7 @@ namespace Telerik.Web.UI
             HyperLink link = (HyperLink)cell.Controls[0];
             object[] values = Array.ConvertAll(DataNavigateUrlFields, field => DataBinder.Eval(dataItem, field));
             link.NavigateUrl = string.Format(DataNavigateUrlFormatString, values);
-            link.Text = DataTextField == null ? Text : DataBinder.Eval(dataItem, DataTextField, "{0}");
+            link.Text = DataTextField == null ? Text : HttpUtility.HtmlEncode(DataBinder.Eval(dataItem, DataTextField, "{0}"));
         }
     }
 

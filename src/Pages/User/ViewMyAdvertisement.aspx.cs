@@ -22,6 +22,8 @@ namespace SelraVel.Site.Presentation.Pages.User
                     LoadImage(_advID);
                 }
             }
+            else
+                int.TryParse(Request.Params["AdvID"], out _advID);
         }
 
         protected void LoadImage(int _advID)
@@ -55,13 +57,13 @@ namespace SelraVel.Site.Presentation.Pages.User
                     lblPropType.Text = prop.DESCRIPTION.ToString();
                     lblRoomType.Text = room.DESCRIPTION.ToString();
                     lblEstate.Text = est.DESCRIPTION.ToString();
-                    lblAddress.Text = adv.ADDRESS.ToString();
+                    lblAddress.Text = HttpUtility.HtmlEncode(adv.ADDRESS.ToString());
                     lblSize.Text = adv.SIZE.ToString();
                     lblNumBedRm.Text = adv.NO_OF_BEDROOMS.ToString();
                     lblNumBathRm.Text = adv.NO_OF_BATHROOMS.ToString();
                     lblPrice.Text = adv.PRICE.ToString();
                     lblPostDt.Text = adv.POSTED_DATE.ToString();
-                    RadRating.Value = (double)adv.AVG_RATING.Value;
+                    RadRating.Value = (double)adv.AVG_RATING.GetValueOrDefault();
                     lblPurpose.Text = purp.DESCRIPTION.ToString();
 
 

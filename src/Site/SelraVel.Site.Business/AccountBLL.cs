@@ -48,9 +48,11 @@ namespace SelraVel.Site.Business
             return DataAccess.Select("SELECT RoleName FROM aspnet_Roles ORDER BY RoleName");
         }
 
-        public void CreateNewUserAccount(string userName, string password, string email, string role, string firstName, string lastName, string gender, string contactNo)
+        public void CreateNewUserAccount(string userName, string password, string email, string role, string firstName, string lastName, string gender, string contactNo, bool isApproved)
         {
-            Membership.CreateUser(userName, password, email);
+            MembershipUser user = Membership.CreateUser(userName, password, email);
+            user.IsApproved = isApproved;
+            Membership.UpdateUser(user);
             AddUserToRole(userName, role);
             SaveProfile(userName, firstName, lastName, gender, contactNo);
         }

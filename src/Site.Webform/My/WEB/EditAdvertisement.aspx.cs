@@ -70,6 +70,8 @@ namespace SelraVel.Site.Presentation.Pages.User
         protected void LoadAdsDetail(int adsID)
         {
             SelraVel.Site.Infra.ADVERTISEMENT adv = _adsBLL.RetrieveAdvByid(adsID);
+            if (adv == null)
+                return;
             //general information
             lblAdvertisementID.Text = adv.ADV_ID.ToString();
             comboPropertyType.SelectedIndex = comboPropertyType.Items.IndexOf(comboPropertyType.Items.FindItemByValue(adv.PROP_TYPE_ID.ToString()));
@@ -82,7 +84,7 @@ namespace SelraVel.Site.Presentation.Pages.User
             txtBathroom.Text = adv.NO_OF_BATHROOMS.ToString();
             txtPrice.Text = adv.PRICE.ToString();            
             RadPostedDatePicker.SelectedDate = adv.POSTED_DATE;
-            radRateRating.Value = (double) adv.AVG_RATING.Value;
+            radRateRating.Value = (double) adv.AVG_RATING.GetValueOrDefault();
             comboPurpose.SelectedIndex=comboPurpose.Items.IndexOf(comboPurpose.Items.FindItemByValue(adv.PURPOSE_ID.ToString()));
         }
         protected void btnEdit_Click(object sender, EventArgs e)
@@ -109,7 +111,7 @@ namespace SelraVel.Site.Presentation.Pages.User
                 {
                     string ImgPath = "~/ImageGallery/Ads/";
                     string filename = file.GetName();
-                    string fullFilePath = path + file.GetName();
+                    string fullFilePath = System.IO.Path.Combine(path, file.GetName());
                     if (File.Exists(fullFilePath))
                     {
                         int fileNameSuffix = 1;

@@ -64,14 +64,18 @@ namespace SelraVel.Site.Presentation.Pages.User
         protected void Page_Init(object sender, EventArgs e)
         {
             this.RadComboBox1.DataBind();
-            GetPropertyIndex(4);
+            int advId;
+            int.TryParse(Request.Params["AdvID"], out advId);
+            GetPropertyIndex(advId);
         }
 
         protected void LoadAdsDetail(int AdvId)
         {
             ADVERTISEMENT adv = _AdvBLL.RetrieveAdvByid(AdvId);
+            if (adv == null)
+                return;
             this.RadComboBox1.SelectedIndex = RadComboBox1.Items.IndexOf(RadComboBox1.Items.FindItemByValue(adv.PROP_TYPE_ID.ToString()));
-            this.lblAddress.Text = adv.ADDRESS;
+            this.lblAddress.Text = HttpUtility.HtmlEncode(adv.ADDRESS);
             this.lblAdvertisementID.Text = adv.ADV_ID.ToString();
         }
 
@@ -94,6 +98,8 @@ namespace SelraVel.Site.Presentation.Pages.User
         protected void GetPropertyIndex(int AdvId)
         {
             ADVERTISEMENT adv = _AdvBLL.RetrieveAdvByid(AdvId);
+            if (adv == null)
+                return;
 
             foreach (RadComboBoxItem MyTimeNode in RadComboBox1.Items)
             {

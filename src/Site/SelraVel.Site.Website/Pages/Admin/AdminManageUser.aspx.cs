@@ -61,7 +61,7 @@ namespace SelraVel.Site.Presentation.Pages.Admin
             string contactNo = (insertItem.FindControl("txtContactNo") as RadTextBox).Text;
             bool isApproved = (insertItem.FindControl("chkIsApproved") as System.Web.UI.WebControls.CheckBox).Checked;
 
-            _accountBLL.CreateNewUserAccount(username, password, email, role, firstName, lastName, gender, contactNo);
+            _accountBLL.CreateNewUserAccount(username, password, email, role, firstName, lastName, gender, contactNo, isApproved);
             _accountBLL.AddUserToRole(username, role);
         }
 
