@@ -50,9 +50,10 @@ namespace SelraVel.Site.Business
 
         public void CreateNewUserAccount(string userName, string password, string email, string role, string firstName, string lastName, string gender, string contactNo, bool isApproved)
         {
-            MembershipUser user = Membership.CreateUser(userName, password, email);
-            user.IsApproved = isApproved;
-            Membership.UpdateUser(user);
+            MembershipCreateStatus status;
+            Membership.CreateUser(userName, password, email, null, null, isApproved, out status);
+            if (status != MembershipCreateStatus.Success)
+                throw new MembershipCreateUserException(status);
             AddUserToRole(userName, role);
             SaveProfile(userName, firstName, lastName, gender, contactNo);
         }
