@@ -1,4 +1,4 @@
-<%@ Page Title="Home" Language="C#" MasterPageFile="~/SiteMaster.Master" AutoEventWireup="true" CodeBehind="_Default.aspx.cs" Inherits="SelraVel.Site.Presentation._Default" %>
+<%@ Page Title="Home" Language="C#" MasterPageFile="~/SiteMaster.Master" AutoEventWireup="true" CodeBehind="Default.aspx.cs" Inherits="SelraVel.Site.Presentation._Default" %>
 <asp:Content ID="BodyContent" runat="server" ContentPlaceHolderID="MainContent">
     <h2>Search adverts</h2>
     <telerik:RadTabStrip ID="radTabAll" runat="server" MultiPageID="radMultiPageForSale">
