@@ -57,7 +57,7 @@ namespace SelraVel.Tests
             Assert.DoesNotContain("dtStart", page.Html);
             Assert.DoesNotContain("dtHighestRateStart", page.Html);
             page = admin.Click(page, "ddlReportType", new Dictionary<string, string> { ["ddlReportType"] = type });
-            var fields = type == "1" ? new[] { "ddlMostViewPurpose", "dtStart", "dtEnd", "btnViewChart1" } : new[] { "ddlHighestRated", "dtHighestRateStart", "dtHighestRatend", "btnViewChart2" };
+            var fields = type == "1" ? new[] { "ddlMostViewPurpose", "dtStart", "dtEnd", "btnViewChart1" } : new[] { "ddlHighestRated", "dtHighestRateStart", "dtHighestRateEnd", "btnViewChart2" };
             page = admin.Click(page, fields[3], new Dictionary<string, string> { [fields[0]] = "1", [fields[1]] = start, [fields[2]] = end });
             string value = type == "1" ? "class=\"bar\">[^<]* <span[^>]*>&nbsp;</span> ([\\d.]+)</div>" : "<td>\\d+</td><td>[^<]*</td><td>([\\d.]+)</td>";
             return Regex.Matches(page.Html, value).Select(m => decimal.Parse(m.Groups[1].Value)).ToList();

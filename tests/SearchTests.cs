@@ -19,7 +19,7 @@ namespace SelraVel.Tests
             var browser = new Browser();
             Page home = browser.Get("Default.aspx");
             Assert.Contains("Harbour View", home.Html);
-            Page result = browser.Click(home, "btnSearchForSaleForSale", Criteria("ForSale", "1", "1"));
+            Page result = browser.Click(home, "btnSearchForSale", Criteria("ForSale", "1", "1"));
             Assert.Contains("PublicAdvDetails.aspx?AdvID=1\"", result.Html);
             Assert.DoesNotContain("AdvID=2\"", result.Html);
         }
@@ -39,10 +39,10 @@ namespace SelraVel.Tests
         {
             var browser = new Browser();
             Page home = browser.Get("Default.aspx");
-            Assert.Contains("AdvID=3\"", browser.Click(home, "btnSearchForSaleForSale", Criteria("ForSale", "2", "2", "abc")).Html);
+            Assert.Contains("AdvID=3\"", browser.Click(home, "btnSearchForSale", Criteria("ForSale", "2", "2", "abc")).Html);
             var tooCheap = Criteria("ForSale", "2", "2");
             tooCheap["radTxtPriceMaxForSale"] = "1000";
-            Page none = browser.Click(home, "btnSearchForSaleForSale", tooCheap);
+            Page none = browser.Click(home, "btnSearchForSale", tooCheap);
             Assert.DoesNotContain("AdvID=3\"", none.Html);
             Assert.Contains("No records to display.", none.Html);
         }

@@ -19,8 +19,8 @@ namespace SelraVel.Site.Presentation
         protected global::Telerik.Web.UI.RadTextBox radTxtMaxBedroomForSale;
         protected global::Telerik.Web.UI.RadTextBox radTxtMinBathroomForSale;
         protected global::Telerik.Web.UI.RadTextBox radTxtMaxBathroomForSale;
-        protected global::System.Web.UI.WebControls.Button btnSearchForSaleForSale;
-        protected global::System.Web.UI.WebControls.Button btnResetForSaleForSale;
+        protected global::System.Web.UI.WebControls.Button btnSearchForSale;
+        protected global::System.Web.UI.WebControls.Button btnResetForSale;
         protected global::Telerik.Web.UI.RadAjaxLoadingPanel radLoadPnl1;
         protected global::Telerik.Web.UI.RadAjaxPanel radPnlResult;
         protected global::Telerik.Web.UI.RadGrid radGridForSale;

@@ -21,8 +21,8 @@
             SelectCommand="SELECT PROP_TYPE_ID, DESCRIPTION FROM PROPERTY_TYPE WHERE IS_ACTIVE = 1 ORDER BY PROP_TYPE_ID" />
         <asp:SqlDataSource ID="dsEstateArea" runat="server" ConnectionString="<%$ ConnectionStrings:SelraVelConnection %>" ProviderName="MySqlConnector"
             SelectCommand="SELECT ESTATE_ID, DESCRIPTION FROM ESTATE WHERE IS_ACTIVE = 1 ORDER BY DESCRIPTION" />
-        <asp:Button ID="btnSearchForSaleForSale" runat="server" Text="Search" OnClick="btnSearchForSale_Click" />
-        <asp:Button ID="btnResetForSaleForSale" runat="server" Text="Reset" OnClientClick="this.form.reset(); return false;" />
+        <asp:Button ID="btnSearchForSale" runat="server" Text="Search" OnClick="btnSearchForSale_Click" />
+        <asp:Button ID="btnResetForSale" runat="server" Text="Reset" OnClientClick="this.form.reset(); return false;" />
         <telerik:RadAjaxPanel ID="radPnlResult" runat="server">
             <telerik:RadGrid ID="radGridForSale" runat="server" OnNeedDataSource="radGridForSale_NeedDataSource">
                 <MasterTableView>

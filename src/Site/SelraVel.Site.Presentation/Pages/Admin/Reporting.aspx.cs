@@ -20,7 +20,7 @@ namespace SelraVel.Site.Presentation.Pages.Admin
         {
             if (!IsPostBack)
             {
-                this.divHigestRated5Ads.Visible = false;
+                this.divHighestRated5Ads.Visible = false;
                 this.divMost5View.Visible = false;
             }
         }
@@ -30,12 +30,12 @@ namespace SelraVel.Site.Presentation.Pages.Admin
             if (this.ddlReportType.SelectedValue == "1")
             {
                 this.divMost5View.Visible = true;
-                this.divHigestRated5Ads.Visible = false;
+                this.divHighestRated5Ads.Visible = false;
             }
             else
             {
                 this.divMost5View.Visible = false;
-                this.divHigestRated5Ads.Visible = true;
+                this.divHighestRated5Ads.Visible = true;
             }
         }
     }

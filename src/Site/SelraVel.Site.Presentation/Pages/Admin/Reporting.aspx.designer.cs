@@ -80,13 +80,13 @@ namespace SelraVel.Site.Presentation.Pages.Admin {
         protected global::Telerik.Web.UI.RadChart RadChart1;
         
         /// <summary>
-        /// divHigestRated5Ads control.
+        /// divHighestRated5Ads control.
         /// </summary>
         /// <remarks>
         /// Auto-generated field.
         /// To modify move field declaration from designer file to code-behind file.
         /// </remarks>
-        protected global::System.Web.UI.HtmlControls.HtmlGenericControl divHigestRated5Ads;
+        protected global::System.Web.UI.HtmlControls.HtmlGenericControl divHighestRated5Ads;
         
         /// <summary>
         /// ddlHighestRated control.
@@ -107,13 +107,13 @@ namespace SelraVel.Site.Presentation.Pages.Admin {
         protected global::Telerik.Web.UI.RadDatePicker dtHighestRateStart;
         
         /// <summary>
-        /// dtHighestRatend control.
+        /// dtHighestRateEnd control.
         /// </summary>
         /// <remarks>
         /// Auto-generated field.
         /// To modify move field declaration from designer file to code-behind file.
         /// </remarks>
-        protected global::Telerik.Web.UI.RadDatePicker dtHighestRatend;
+        protected global::Telerik.Web.UI.RadDatePicker dtHighestRateEnd;
         
         /// <summary>
         /// btnViewChart2 control.

@@ -101,11 +101,11 @@ namespace SelraVel.Site.Presentation.Pages.User
             if (adv == null)
                 return;
 
-            foreach (RadComboBoxItem MyTimeNode in RadComboBox1.Items)
+            foreach (RadComboBoxItem item in RadComboBox1.Items)
             {
-                if (MyTimeNode.Value.Equals(adv.PROP_TYPE_ID.ToString()))
+                if (item.Value.Equals(adv.PROP_TYPE_ID.ToString()))
                 {
-                    PropertyTypeIndex = MyTimeNode.Index;
+                    PropertyTypeIndex = item.Index;
                     break;
                 }
 

@@ -67,15 +67,15 @@ namespace SelraVel.Site.Presentation.Pages.Admin
 
         protected void rgdUsers_OnUpdateCommand(object source, GridCommandEventArgs e)
         {
-            GridEditableItem insertItem = e.Item as GridEditableItem;
-            string username = (insertItem.FindControl("txtUserName") as RadTextBox).Text;
-            string email = (insertItem.FindControl("txtEmail") as RadTextBox).Text;
-            string role = (insertItem.FindControl("ddlRoles") as RadComboBox).SelectedValue;
-            string firstName = (insertItem.FindControl("txtFirstName") as RadTextBox).Text;
-            string lastName = (insertItem.FindControl("txtLastName") as RadTextBox).Text;
-            string gender = (insertItem.FindControl("ddlGender") as RadComboBox).SelectedValue;
-            string contactNo = (insertItem.FindControl("txtContactNo") as RadTextBox).Text;
-            bool isApproved = (insertItem.FindControl("chkIsApproved") as System.Web.UI.WebControls.CheckBox).Checked;
+            GridEditableItem editItem = e.Item as GridEditableItem;
+            string username = (editItem.FindControl("txtUserName") as RadTextBox).Text;
+            string email = (editItem.FindControl("txtEmail") as RadTextBox).Text;
+            string role = (editItem.FindControl("ddlRoles") as RadComboBox).SelectedValue;
+            string firstName = (editItem.FindControl("txtFirstName") as RadTextBox).Text;
+            string lastName = (editItem.FindControl("txtLastName") as RadTextBox).Text;
+            string gender = (editItem.FindControl("ddlGender") as RadComboBox).SelectedValue;
+            string contactNo = (editItem.FindControl("txtContactNo") as RadTextBox).Text;
+            bool isApproved = (editItem.FindControl("chkIsApproved") as System.Web.UI.WebControls.CheckBox).Checked;
 
             _accountBLL.UpdateUserAccount(username, firstName, lastName, gender, contactNo, isApproved);
             _accountBLL.AddUserToRole(username, role);

@@ -18,9 +18,9 @@
         </asp:SqlDataSource>
         <telerik:RadChart ID="RadChart1" runat="server" DataSourceID="dsTop5MostViewAds" DefaultType="Bar" DataLabelsColumn="ADDRESS" DataYColumn="VIEW_COUNT" />
     </div>
-    <div id="divHigestRated5Ads" runat="server">
+    <div id="divHighestRated5Ads" runat="server">
         Purpose <telerik:RadComboBox ID="ddlHighestRated" runat="server"><asp:ListItem Value="1" Text="For Sale" /><asp:ListItem Value="2" Text="For Rent" /></telerik:RadComboBox>
-        Posted from <telerik:RadDatePicker ID="dtHighestRateStart" runat="server" /> to <telerik:RadDatePicker ID="dtHighestRatend" runat="server" />
+        Posted from <telerik:RadDatePicker ID="dtHighestRateStart" runat="server" /> to <telerik:RadDatePicker ID="dtHighestRateEnd" runat="server" />
         <asp:Button ID="btnViewChart2" runat="server" Text="View" />
         <div id="divPercentage" runat="server">
             <telerik:RadGrid ID="RadGrid1" runat="server" DataSourceID="dsTop5HighestRated">
@@ -36,7 +36,7 @@
             <SelectParameters>
                 <asp:ControlParameter Name="purpose" ControlID="ddlHighestRated" PropertyName="SelectedValue" />
                 <asp:ControlParameter Name="start" ControlID="dtHighestRateStart" PropertyName="SelectedDate" />
-                <asp:ControlParameter Name="end" ControlID="dtHighestRatend" PropertyName="SelectedDate" />
+                <asp:ControlParameter Name="end" ControlID="dtHighestRateEnd" PropertyName="SelectedDate" />
             </SelectParameters>
         </asp:SqlDataSource>
     </div>
