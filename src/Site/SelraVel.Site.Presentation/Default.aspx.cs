@@ -15,7 +15,7 @@ namespace SelraVel.Site.Presentation
         MaintenanceBLL _MaintenanceBLL = MaintenanceBLL.Instance;
         AccountBLL _acctBLL = AccountBLL.Instance;
 
-        #region BooleanResult
+        #region Search Bounds
 
         //Bedroom & Bathroom
         private const int MAX_BATH_ROOM = 10;
@@ -83,22 +83,22 @@ namespace SelraVel.Site.Presentation
             check = int.TryParse(radTxtMinBedroomForSale.Text, out noOfBedroomMin);
             if (!check)
             {
-                noOfBedroomMin = 1;
+                noOfBedroomMin = MIN_BED_ROOM;
             }
             check = int.TryParse(radTxtMaxBedroomForSale.Text, out noOfBedroomMax);
             if (!check)
             {
-                noOfBedroomMax = 10;
+                noOfBedroomMax = MAX_BED_ROOM;
             }
             check = int.TryParse(radTxtMinBathroomForSale.Text, out noOfBathroomMin);
             if (!check)
             {
-                noOfBathroomMin = 1;
+                noOfBathroomMin = MIN_BATH_ROOM;
             }
             check = int.TryParse(radTxtMaxBathroomForSale.Text, out noOfBathroomMax);
             if (!check)
             {
-                noOfBathroomMax = 10;
+                noOfBathroomMax = MAX_BATH_ROOM;
             }
             adv_list = _advBLL.GetAdvByCriteria(purpose_type, prop_type_id, estate_id, priceMin, priceMax, sizeMin, sizeMax, noOfBedroomMin, noOfBedroomMax, noOfBathroomMin, noOfBathroomMax);
             check = adv_list.Rows.Count != 0;
@@ -153,22 +153,22 @@ namespace SelraVel.Site.Presentation
             check = int.TryParse(radTxtMinBedroomForRent.Text, out noOfBedroomMin);
             if (!check)
             {
-                noOfBedroomMin = 1;
+                noOfBedroomMin = MIN_BED_ROOM;
             }
             check = int.TryParse(radTxtMaxBedroomForRent.Text, out noOfBedroomMax);
             if (!check)
             {
-                noOfBedroomMax = 10;
+                noOfBedroomMax = MAX_BED_ROOM;
             }
             check = int.TryParse(radTxtMinBathroomForRent.Text, out noOfBathroomMin);
             if (!check)
             {
-                noOfBathroomMin = 1;
+                noOfBathroomMin = MIN_BATH_ROOM;
             }
             check = int.TryParse(radTxtMaxBathroomForRent.Text, out noOfBathroomMax);
             if (!check)
             {
-                noOfBathroomMax = 10;
+                noOfBathroomMax = MAX_BATH_ROOM;
             }
             adv_list = _advBLL.GetAdvByCriteria(purpose_type, prop_type_id, estate_id, priceMin, priceMax, sizeMin, sizeMax, noOfBedroomMin, noOfBedroomMax, noOfBathroomMin, noOfBathroomMax);
             check = adv_list.Rows.Count != 0;

@@ -44,7 +44,7 @@ namespace SelraVel.Site.Presentation
                     int AdvId;
                     if (Int32.TryParse(queryid, out AdvId))
                     {
-                        LoadAdsDetail(Convert.ToInt32(AdvId));
+                        LoadAdsDetail(AdvId);
                         
                     }
                 }
@@ -72,7 +72,6 @@ namespace SelraVel.Site.Presentation
             UserProfile contact = _accountBLL.GetProfileByUserName(user.UserName);
             ESTATE estate = _MtBLL.GetEstateById(adv.ESTATE_ID);
 
-            int adsId = adv.ADV_ID;
             radRateRating.Value = Convert.ToDouble(adv.AVG_RATING);
             if(!string.IsNullOrEmpty(_accountBLL.GetCurrentUserName()))
             {
@@ -101,7 +100,7 @@ namespace SelraVel.Site.Presentation
             lblContactPhone.Text = contact.MobileNo;
             lblViewCount.Text = String.Format("{0:###,###}", adv.VIEW_COUNT);
             lblPurpose.Text = adv.PURPOSE_ID == Convert.ToInt32(AppConst.Purpose.ForSale) ? "For Sale" : "For Rent";
-            LoadComment(adsId);
+            LoadComment(adv.ADV_ID);
         }
 
         protected void radRateRating_Rate(object sender, EventArgs e)

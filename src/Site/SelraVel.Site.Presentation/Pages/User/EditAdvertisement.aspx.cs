@@ -38,7 +38,6 @@ namespace SelraVel.Site.Presentation.Pages.User
        
         protected void LoadPropertyType()
         {
-            DataTable prop_type = _maintenanceBll.GetAllActivePropertyType();
             comboPropertyType.DataSource= _maintenanceBll.GetAllActivePropertyType();
             comboPropertyType.DataTextField = "DESCRIPTION";
             comboPropertyType.DataValueField = "PROP_TYPE_ID";
@@ -78,7 +77,7 @@ namespace SelraVel.Site.Presentation.Pages.User
             LoadRoomType(adv.PROP_TYPE_ID);
             comboRoomType.SelectedIndex = comboRoomType.Items.IndexOf(comboRoomType.Items.FindItemByValue(adv.ROOM_TYPE_ID.ToString()));
             comboEstate.SelectedIndex = comboEstate.Items.IndexOf(comboEstate.Items.FindItemByValue(adv.ESTATE_ID.ToString()));
-            txtAddress.Text = adv.ADDRESS.ToString();            
+            txtAddress.Text = adv.ADDRESS;            
             txtSize.Text = adv.SIZE.ToString();
             txtBedroom.Text = adv.NO_OF_BEDROOMS.ToString();
             txtBathroom.Text = adv.NO_OF_BATHROOMS.ToString();
@@ -121,7 +120,7 @@ namespace SelraVel.Site.Presentation.Pages.User
                         {
                             fileNameSuffix++;
                             filename = file.GetNameWithoutExtension() + fileNameSuffix.ToString() + file.GetExtension();
-                            fullFilePath = System.IO.Path.Combine(path, filename); ;
+                            fullFilePath = System.IO.Path.Combine(path, filename);
                         }
                         _imageBLL.AddImage(adv_id, ImgPath + filename);
                     }

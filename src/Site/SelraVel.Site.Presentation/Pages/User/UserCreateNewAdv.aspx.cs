@@ -72,7 +72,6 @@ namespace SelraVel.Site.Presentation.Pages.User {
 
         protected void LoadPropertyType() {
 
-            DataTable table = _maintenanceBll.GetAllActivePropertyType();
             this.comboPropertyType.DataSource = this._maintenanceBll.GetAllActivePropertyType();
             this.comboPropertyType.DataTextField = "DESCRIPTION";
             this.comboPropertyType.DataValueField = "PROP_TYPE_ID";
@@ -118,8 +117,6 @@ namespace SelraVel.Site.Presentation.Pages.User {
             Decimal price = System.Convert.ToDecimal(this.txtPrice.Text);
             int bed = System.Convert.ToInt32(this.txtBedroom.Text);
             int bath = System.Convert.ToInt32(this.txtBathroom.Text);
-
-            DateTime createdDate = DateTime.Now;
 
             if (_adsBLL.AddNewAdvertisment(usrmembershipId, propertyTypeId, estateId, roomtypeId, purposeId, strAddress, size, price, bed, bath)) {
                 lbltesting.Text = "successfully created";

@@ -54,17 +54,17 @@ namespace SelraVel.Site.Presentation.Pages.User
                 if (adv!=null)
                 {
                     lblAdvID.Text = adv.ADV_ID.ToString();
-                    lblPropType.Text = prop.DESCRIPTION.ToString();
-                    lblRoomType.Text = room.DESCRIPTION.ToString();
-                    lblEstate.Text = est.DESCRIPTION.ToString();
-                    lblAddress.Text = HttpUtility.HtmlEncode(adv.ADDRESS.ToString());
+                    lblPropType.Text = prop.DESCRIPTION;
+                    lblRoomType.Text = room.DESCRIPTION;
+                    lblEstate.Text = est.DESCRIPTION;
+                    lblAddress.Text = HttpUtility.HtmlEncode(adv.ADDRESS);
                     lblSize.Text = adv.SIZE.ToString();
                     lblNumBedRm.Text = adv.NO_OF_BEDROOMS.ToString();
                     lblNumBathRm.Text = adv.NO_OF_BATHROOMS.ToString();
                     lblPrice.Text = adv.PRICE.ToString();
                     lblPostDt.Text = adv.POSTED_DATE.ToString();
                     RadRating.Value = (double)adv.AVG_RATING.GetValueOrDefault();
-                    lblPurpose.Text = purp.DESCRIPTION.ToString();
+                    lblPurpose.Text = purp.DESCRIPTION;
 
 
                     //binding for Rotator
@@ -86,11 +86,6 @@ namespace SelraVel.Site.Presentation.Pages.User
             try
             {
 
-                ADVERTISEMENT adv = _AdvBLL.RetrieveAdvByid(_advID);
-                
-                string username = _acctBLL.GetCurrentUserName();
-                Guid userid = _acctBLL.GetMembership(username).UserId;
-                
 
                 DataTable dt = _FbBLL.SelectFeedbackByAdv(_advID);
 
