@@ -86,7 +86,6 @@ namespace SelraVel.Site.Presentation.Pages.User
             try
             {
 
-
                 DataTable dt = _FbBLL.SelectFeedbackByAdv(_advID);
 
                 if (dt.Rows.Count == 0)
@@ -111,7 +110,6 @@ namespace SelraVel.Site.Presentation.Pages.User
         protected AdvertisementBLL _AdvBLL = AdvertisementBLL.Instance;
         protected MaintenanceBLL _MaintBLL = MaintenanceBLL.Instance;
         protected FeedbackBLL _FbBLL = FeedbackBLL.Instance;
-        protected AccountBLL _acctBLL = AccountBLL.Instance;
         ImageGalleryBLL _imageBLL = ImageGalleryBLL.Instance;
         private int _advID;
 
